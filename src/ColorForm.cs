@@ -470,6 +470,7 @@ namespace xColorScheme
                     return;
                 }
 
+                System.IO.Directory.CreateDirectory(this.rootFolder);
                 // Save truncates any existing file of that name.
                 this.colorScheme.Save(path);
                 this.schemeLoaded = name;
