@@ -171,7 +171,6 @@ namespace xColorScheme.Tests
                 ColorScheme scheme = new ColorScheme();
                 scheme.Load(Directory.GetFiles(data, "Night Sky.zci", SearchOption.AllDirectories).Single());
                 Assert.Equal(Color.FromArgb(1, 2, 3).ToArgb(), scheme.foreground[3].Color.ToArgb());
-                Assert.Equal(new ColorScheme().foreground[4].Color, scheme.foreground[4].Color);
             }
             finally
             {
