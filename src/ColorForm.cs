@@ -175,11 +175,20 @@ namespace xColorScheme
                 int limitY = (point.Y - (cy / 2));
                 int limitX = (point.X - (cx / 2));
 
-                Graphics.FromImage(bitmap).CopyFromScreen(limitX, limitY, 0, 0, new Size(cx, cy));
+                using (Graphics graphics = Graphics.FromImage(bitmap))
+                {
+                    graphics.CopyFromScreen(limitX, limitY, 0, 0, new Size(cx, cy));
+                }
 
                 // The small capture is stretched back to the full box size, so the box shows a
-                // zoomed view.
+                // zoomed view. The small capture and the previous image are then released.
+                Image previousImage = this.pictureBox.Image;
                 this.pictureBox.Image = ResizeBitmap(bitmap, this.pictureBox.Size.Width, this.pictureBox.Size.Height);
+                bitmap.Dispose();
+                if (previousImage != null)
+                {
+                    previousImage.Dispose();
+                }
                 this.labelStatus.Text = "Click on the image below to sample the color or press 'C' to capture another image.";
             }
             catch (Exception exception)
@@ -406,33 +415,34 @@ namespace xColorScheme
         {
             try
             {
-                OpenFileDialog dialog = new OpenFileDialog();
-
-                dialog.Filter = "Zeus Color Information Files|*.zci";
-
-                // The folder is created first so the dialog can open inside it.
-                if (!System.IO.Directory.Exists(this.rootFolder))
+                using (OpenFileDialog dialog = new OpenFileDialog())
                 {
-                    System.IO.Directory.CreateDirectory(this.rootFolder);
-                }
+                    dialog.Filter = "Zeus Color Information Files|*.zci";
 
-                dialog.InitialDirectory = this.rootFolder;
-
-                if (dialog.ShowDialog() == DialogResult.OK)
-                {
-                    string fileName = dialog.FileName;
-                    // Load updates the shared ColorItem objects in place, so the panels are only
-                    // repainted from their Tags afterward.
-                    this.colorScheme.Load(fileName);
-                    // Remembered so that saving under the same name skips the overwrite prompt.
-                    this.schemeLoaded = IOPath.GetFileNameWithoutExtension(fileName);
-                    textBoxName.Text = this.schemeLoaded;
-
-                    foreach (Panel panel in this.panels)
+                    // The folder is created first so the dialog can open inside it.
+                    if (!System.IO.Directory.Exists(this.rootFolder))
                     {
-                        TagDetails tagDetails = panel.Tag as TagDetails;
-                        panel.BackColor = tagDetails.ColorItem.Color;
-                        tagDetails.Label.ForeColor = Color.Black;
+                        System.IO.Directory.CreateDirectory(this.rootFolder);
+                    }
+
+                    dialog.InitialDirectory = this.rootFolder;
+
+                    if (dialog.ShowDialog() == DialogResult.OK)
+                    {
+                        string fileName = dialog.FileName;
+                        // Load updates the shared ColorItem objects in place, so the panels are only
+                        // repainted from their Tags afterward.
+                        this.colorScheme.Load(fileName);
+                        // Remembered so that saving under the same name skips the overwrite prompt.
+                        this.schemeLoaded = IOPath.GetFileNameWithoutExtension(fileName);
+                        textBoxName.Text = this.schemeLoaded;
+
+                        foreach (Panel panel in this.panels)
+                        {
+                            TagDetails tagDetails = panel.Tag as TagDetails;
+                            panel.BackColor = tagDetails.ColorItem.Color;
+                            tagDetails.Label.ForeColor = Color.Black;
+                        }
                     }
                 }
             }
