@@ -94,7 +94,7 @@ namespace xColorScheme
             POINT lpPoint;
             GetCursorPos(out lpPoint);
 
-            return (Point)lpPoint;
+            return lpPoint;
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace xColorScheme
                 using (Graphics gsrc = Graphics.FromHwnd(IntPtr.Zero))
                 {
                     IntPtr hSrcDC = gsrc.GetHdc();
-                    int hDC = BitBlt(gdest.GetHdc(), 0, 0, 1, 1, hSrcDC, location.X, location.Y, 0x00CC0020);
+                    BitBlt(gdest.GetHdc(), 0, 0, 1, 1, hSrcDC, location.X, location.Y, 0x00CC0020);
                     // Both device contexts are released before GetPixel reads the bitmap.
                     gdest.ReleaseHdc();
                     gsrc.ReleaseHdc();

@@ -4,8 +4,6 @@ namespace xColorScheme
     using IO = System.IO;
     using System.Collections.Generic;
     using System.Text.RegularExpressions;
-    using RegexOptions = System.Text.RegularExpressions.RegexOptions;
-    using IOPath = System.IO.Path;
 
     /// <summary>
     /// Holds the four groups of slots with their default colors. The array order sets both the
